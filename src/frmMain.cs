@@ -1,5 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
+using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace Editor {
@@ -512,6 +515,531 @@ namespace Editor {
             base.Dispose(disposing);
         }
 
+        private const string MaskFilter = "Masks (*.txt)|*.txt|All files|*.*";
+
+        [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, CharSet = System.Runtime.InteropServices.CharSet.Ansi)]
+        private struct SHFILEOPSTRUCT {
+            public IntPtr hwnd;
+            public int wFunc;
+            /// <summary>
+            /// The double-null list of paths, as bytes: a string would be cut at its first null.
+            /// </summary>
+            public IntPtr pFrom;
+            public string pTo;
+            public short fFlags;
+            public bool fAnyOperationsAborted;
+            public IntPtr hNameMappings;
+            public string lpszProgressTitle;
+        }
+
+        private Segment[] Segments {
+            get { return this.mItems.Select(item => (Segment)item.Tag).ToArray(); }
+        }
+
+        private Segment SelectedSegment {
+            get { return this.lvPositions.SelectedItems.Count == 0 ? null : (Segment)this.lvPositions.SelectedItems[0].Tag; }
+        }
+
+        private Dictionary<string, CheckBox> KeptSettings {
+            get { return new Dictionary<string, CheckBox> { ["FrameAccurate"] = this.chkFrameAccurate, ["ForceJoin"] = this.chkForceJoin, ["DeleteJoined"] = this._chkDel, ["AutoName"] = this._chkAuto }; }
+        }
+
+        /// <summary>
+        /// Tells the user something: a refusal, an error or an answer.
+        /// </summary>
+        internal virtual void Say(string text) {
+            MessageBox.Show(this, text, this.Text);
+        }
+
+        private void frmMain_Load(object sender, EventArgs e) {
+            this._cbSize.Items.AddRange(new object[] { "10", "100", "650", "700", "4480" });
+            this._MPcontrols.Player = this.mPlayer;
+            this.FillList(new Segment[0], null);
+            foreach (KeyValuePair<string, CheckBox> setting in this.KeptSettings) {
+                setting.Value.Checked = Convert.ToBoolean(Application.UserAppDataRegistry.GetValue(setting.Key, false));
+            }
+            this.Timer.Start();
+        }
+
+        private void frmMain_Closing(object sender, CancelEventArgs e) {
+            this.Timer.Stop();
+            this.mPlayer.Ctlcontrols.stop();
+            foreach (KeyValuePair<string, CheckBox> setting in this.KeptSettings) {
+                Application.UserAppDataRegistry.SetValue(setting.Key, setting.Value.Checked);
+            }
+        }
+
+        private void mnuExit_Click(object sender, EventArgs e) {
+            this.Close();
+        }
+
+        private void mnuOpen_Click(object sender, EventArgs e) {
+            if (this.mOpenFileExtender.Show(this.dlgOpenFile, this.mTypes.Filter, false)) {
+                this.OpenMedia(this.dlgOpenFile.FileName);
+            }
+        }
+
+        private void frmMain_DragEnter(object sender, DragEventArgs e) {
+            e.Effect = e.Data.GetDataPresent(DataFormats.FileDrop) ? DragDropEffects.Copy : DragDropEffects.None;
+        }
+
+        private void frmMain_DragDrop(object sender, DragEventArgs e) {
+            this.OpenMedia(((string[])e.Data.GetData(DataFormats.FileDrop))[0]);
+        }
+
+        private AbstractMediaHandler HandlerFor(string file) {
+            AbstractMediaHandler handler = this.mTypes.GetHandler(file, this.StrStd, this.StrErr);
+            if (handler == null) {
+                this.Say(Path.GetFileName(file) + " is not a supported media file.");
+            }
+            return handler;
+        }
+
+        internal void OpenMedia(string file) {
+            AbstractMediaHandler handler = this.HandlerFor(file);
+            if (handler == null) {
+                return;
+            }
+            this.mHandler = handler;
+            this.mInFile = file;
+            this.mFrameAdjPossible = handler.FrameLength > 0;
+            foreach (Button button in new[] { this.cStrtFrRev, this.cStrtFrFwd, this.cEndFrRev, this.cEndFrFwd }) {
+                button.Enabled = this.mFrameAdjPossible;
+            }
+            if (!this.mMaskFile) {
+                this.FillList(new Segment[0], null);
+            }
+            this.mMaskFile = false;
+            this.mFileLoaded = false;
+            this.mPlaySelected = false;
+            this.mPlayer.URL = file;
+        }
+
+        private void mPlayer_OpenStateChange(object sender, AxWMPLib._WMPOCXEvents_OpenStateChangeEvent e) {
+            if (e.newState == 13) {
+                this.mFileLoaded = true;
+                this.statMain.Text = this.mPlayer.currentMedia.name + "  " + Segment.Time(this.mPlayer.currentMedia.duration);
+            }
+        }
+
+        private void Player_MediaError(object sender, AxWMPLib._WMPOCXEvents_MediaErrorEvent e) {
+            this.mFileLoaded = false;
+            this.statMain.Text = "";
+            this.Say(Path.GetFileName(this.mInFile) + " cannot be played.");
+        }
+
+        private void Timer_Tick(object sender, EventArgs e) {
+            double position = this.mPlayer.Ctlcontrols.currentPosition;
+            this.statPos.Text = Segment.Time(position);
+            this._MPcontrols.ShowPosition();
+            if (this.mPlaySelected && position >= this.mPlaySegments[this.mPlaySelIndex].Stop) {
+                if (++this.mPlaySelIndex < this.mPlaySegments.Length) {
+                    this.mPlayer.Ctlcontrols.currentPosition = this.mPlaySegments[this.mPlaySelIndex].Start;
+                } else if (this.mRepeatPlay) {
+                    this.PlayFromStart();
+                } else {
+                    this.mPlaySelected = false;
+                    this.mPlayer.Ctlcontrols.stop();
+                }
+            }
+        }
+
+        private void mPlayer_PlayStateChange(object sender, AxWMPLib._WMPOCXEvents_PlayStateChangeEvent e) {
+            if (e.newState == (int)WMPLib.WMPPlayState.wmppsMediaEnded && this.mRepeatPlay) {
+                this.BeginInvoke(new MethodInvoker(this.PlayFromStart));
+            } else if (e.newState == (int)WMPLib.WMPPlayState.wmppsMediaEnded) {
+                this.mPlaySelected = false;
+            }
+        }
+
+        /// <summary>
+        /// Plays the segments one after another, or the whole file when segments is null.
+        /// </summary>
+        private void PlaySegments(Segment[] segments) {
+            if (this.mFileLoaded && (segments == null || segments.Length > 0)) {
+                this.mPlaySelected = segments != null;
+                this.mPlaySegments = segments;
+                this.PlayFromStart();
+            }
+        }
+
+        private void PlayFromStart() {
+            this.mPlaySelIndex = 0;
+            this.mPlayer.Ctlcontrols.currentPosition = this.mPlaySelected ? this.mPlaySegments[0].Start : 0;
+            this.mPlayer.Ctlcontrols.play();
+        }
+
+        private void mnuFullscreen_Click(object sender, EventArgs e) {
+            if (this.mFileLoaded) {
+                this.mPlayer.fullScreen = true;
+            }
+        }
+
+        private void mnuLoop_Click(object sender, EventArgs e) {
+            this.SetLoop(!this.mRepeatPlay);
+        }
+
+        private void SetLoop(bool repeat) {
+            this.mRepeatPlay = repeat;
+            this.mnuLoop.Checked = repeat;
+            this.cLoop.Pushed = repeat;
+        }
+
+        private void mainTabs_SelectedIndexChanged(object sender, EventArgs e) {
+            if (this.mPlayer != null && this.mainTabs.SelectedTab != this.tabPlayer && this.mPlayer.playState == WMPLib.WMPPlayState.wmppsPlaying) {
+                this.mPlayer.Ctlcontrols.pause();
+            }
+        }
+
+        private void frmMain_KeyUp(object sender, KeyEventArgs e) {
+            e.Handled = this.MarkKey(e.KeyCode);
+        }
+
+        private void mPlayer_KeyUpEvent(object sender, AxWMPLib._WMPOCXEvents_KeyUpEvent e) {
+            this.MarkKey((Keys)e.nKeyCode);
+        }
+
+        /// <summary>
+        /// On the player tab, S marks the start and E the end of a segment at the position less the reaction time.
+        /// </summary>
+        private bool MarkKey(Keys key) {
+            if (!this.mFileLoaded || this.mainTabs.SelectedTab != this.tabPlayer || (key != Keys.S && key != Keys.E)) {
+                return false;
+            }
+            double position = Math.Max(0, this.mPlayer.Ctlcontrols.currentPosition - mReactTime);
+            if (key == Keys.S) {
+                this.mSelStrt = position;
+            } else {
+                this.mSelStop = position;
+            }
+            this.ShowSelection();
+            if (key == Keys.E && this.mSelStop > this.mSelStrt) {
+                this.FillList(this.Segments.Concat(new[] { new Segment(this.mSelStrt, this.mSelStop) }), null);
+            }
+            return true;
+        }
+
+        private void ShowSelection() {
+            this.statStrt.Text = "Start " + Segment.Time(this.mSelStrt);
+            this._statEnd.Text = "End " + Segment.Time(this.mSelStop);
+            this._statDur.Text = "Length " + Segment.Time(Math.Max(0, this.mSelStop - this.mSelStrt));
+        }
+
+        /// <summary>
+        /// Fills the list with the segments in start order, selecting the given one.
+        /// </summary>
+        private void FillList(IEnumerable<Segment> segments, Segment selected) {
+            this.mItems = segments.OrderBy(s => s.Start).Select(s => new ListViewItem(new[] { Segment.Time(s.Start), Segment.Time(s.Stop) }) { Tag = s }).ToArray();
+            this.mAllowListIndexChange = false;
+            this.lvPositions.Items.Clear();
+            this.lvPositions.Items.AddRange(this.mItems);
+            foreach (ListViewItem item in this.mItems) {
+                item.Selected = item.Tag == selected;
+            }
+            this.mAllowListIndexChange = true;
+        }
+
+        private void lvPositions_GotFocus(object sender, EventArgs e) {
+            this.statMain.Text = "Select a segment to fine-tune it below; Delete removes the selected segments; right-click plays them.";
+        }
+
+        private void lvPositions_SelectedIndexChanged(object sender, EventArgs e) {
+            Segment segment = this.SelectedSegment;
+            if (this.mAllowListIndexChange && segment != null) {
+                double margin = this.FineResolution.Value;
+                this.FineTuner.SetRange(Math.Max(0, segment.Start - margin), Math.Min(this.mPlayer.currentMedia.duration, segment.Stop + margin), segment.Start, segment.Stop);
+                this.mSelStrt = segment.Start;
+                this.mSelStop = segment.Stop;
+                this.ShowSelection();
+                this.mPlayer.Ctlcontrols.currentPosition = segment.Start;
+            }
+        }
+
+        private void lvPositions_KeyUp(object sender, KeyEventArgs e) {
+            if (e.KeyCode == Keys.Delete) {
+                var removed = this.lvPositions.SelectedItems.Cast<ListViewItem>().Select(item => item.Tag).ToList();
+                this.FillList(this.Segments.Where(s => !removed.Contains(s)), null);
+            }
+        }
+
+        private void FineTuner_ValueChanged(object sender, EventArgs e) {
+            this.EditSegment(this.FineTuner.LowValue, this.FineTuner.HighValue);
+        }
+
+        private void cStrtFrRev_Click(object sender, EventArgs e) {
+            this.StepFrame(-1, 0);
+        }
+
+        private void cStrtFrFwd_Click(object sender, EventArgs e) {
+            this.StepFrame(1, 0);
+        }
+
+        private void cEndFrRev_Click(object sender, EventArgs e) {
+            this.StepFrame(0, -1);
+        }
+
+        private void cEndFrFwd_Click(object sender, EventArgs e) {
+            this.StepFrame(0, 1);
+        }
+
+        private void StepFrame(int start, int stop) {
+            if (this.SelectedSegment != null) {
+                this.EditSegment(this.SelectedSegment.Start + start * this.mHandler.FrameLength, this.SelectedSegment.Stop + stop * this.mHandler.FrameLength);
+            }
+        }
+
+        /// <summary>
+        /// Moves the selected segment's edges within the fine tuner's range and seeks to the edge that moved.
+        /// </summary>
+        private void EditSegment(double start, double stop) {
+            Segment segment = this.SelectedSegment;
+            if (segment == null) {
+                return;
+            }
+            bool startMoved = start != segment.Start;
+            this.FineTuner.SetRange(this.FineTuner.Minimum, this.FineTuner.Maximum, start, stop);
+            segment.Start = this.mSelStrt = this.FineTuner.LowValue;
+            segment.Stop = this.mSelStop = this.FineTuner.HighValue;
+            this.FillList(this.Segments, segment);
+            this.ShowSelection();
+            this.mPlayer.Ctlcontrols.currentPosition = startMoved ? segment.Start : segment.Stop;
+        }
+
+        private void tbPositions_ButtonClick(object sender, ToolBarButtonClickEventArgs e) {
+            if (e.Button == this.cPlaySelected) {
+                this.PlaySegments(this.Segments);
+            } else if (e.Button == this.cPlayNotSelected) {
+                this.mnuPlayUns_Click(sender, e);
+            } else if (e.Button == this.cPlayAll) {
+                this.PlaySegments(null);
+            } else if (e.Button == this.cLoop) {
+                this.SetLoop(this.cLoop.Pushed);
+            } else if (e.Button == this.cSaveMask) {
+                this.mnuSaveMask_Click(sender, e);
+            } else if (e.Button == this.cOpenMask && this.mOpenFileExtender.Show(this.dlgOpenFile, MaskFilter, false)) {
+                this.OpenMask(this.dlgOpenFile.FileName);
+            }
+        }
+
+        private void mnuPlaySel_Click(object sender, EventArgs e) {
+            this.PlaySegments(this.Segments);
+        }
+
+        private void mnuPlayUns_Click(object sender, EventArgs e) {
+            this.PlaySegments(Segment.Gaps(this.Segments, this.mPlayer.currentMedia.duration));
+        }
+
+        private void mnuTestSeg_Click(object sender, EventArgs e) {
+            if (this.SelectedSegment != null) {
+                this.PlaySegments(new[] { this.SelectedSegment });
+            }
+        }
+
+        private void mnuSaveMask_Click(object sender, EventArgs e) {
+            string file = this.AskSave(MaskFilter);
+            if (file != null) {
+                this.SaveMask(file);
+            }
+        }
+
+        internal void SaveMask(string file) {
+            File.WriteAllLines(file, this.Segments.Select(s => s.ToString()));
+        }
+
+        internal void OpenMask(string file) {
+            try {
+                this.FillList(File.ReadAllLines(file).Where(line => line.Trim() != "").Select(Segment.Parse).ToArray(), null);
+                this.mMaskFile = true;
+            } catch (FormatException) {
+                this.Say(Path.GetFileName(file) + " is not a mask: each line must hold a start and a later end in seconds.");
+            }
+        }
+
+        private string AskSave(string filter) {
+            this.dlgSaveFile.Filter = filter;
+            return this.dlgSaveFile.ShowDialog() == DialogResult.OK ? this.dlgSaveFile.FileName : null;
+        }
+
+        /// <summary>
+        /// Runs a tool while the status panel shows, then moves its output into the trace; a failure is shown.
+        /// </summary>
+        private bool RunTool(string message, Func<int> run) {
+            this.lMsgStat.Text = message + "...";
+            this.panStatus.Visible = true;
+            this.panStatus.Refresh();
+            int exitCode = run();
+            this.rtfTrace.AppendText(this.StrStd.ToString() + this.StrErr);
+            this.StrStd.Clear();
+            this.StrErr.Clear();
+            this.panStatus.Visible = false;
+            if (exitCode != 0) {
+                this.mainTabs.SelectedTab = this.tabTrace;
+                this.Say(message + " failed; the trace tells why.");
+            }
+            return exitCode == 0;
+        }
+
+        private void mnuSave_Click(object sender, EventArgs e) {
+            this.SaveSegments(false, null);
+        }
+
+        private void mnuSaveX_Click(object sender, EventArgs e) {
+            this.SaveSegments(true, null);
+        }
+
+        /// <summary>
+        /// Writes the marked segments, or the file without them, into outFile; with no outFile it asks for one.
+        /// </summary>
+        internal void SaveSegments(bool without, string outFile) {
+            Segment[] segments = this.Segments;
+            string extension = Path.GetExtension(this.mInFile);
+            if (!this.mFileLoaded || segments.Length == 0) {
+                this.Say("Open a media file and mark segments first.");
+            } else if ((outFile = outFile ?? this.AskSave(extension + "|*" + extension)) != null) {
+                this.RunTool("Saving " + Path.GetFileName(outFile), () => this.mHandler.Cut(without ? Segment.Gaps(segments, this.mHandler.Duration) : segments, outFile, this.chkFrameAccurate.Checked));
+            }
+        }
+
+        private void mnuInfo_Click(object sender, EventArgs e) {
+            if (this.mFileLoaded) {
+                this.ShowInfo(this.mHandler);
+            }
+        }
+
+        private void ShowInfo(AbstractMediaHandler handler) {
+            this.RunTool("Reading the media information", handler.Info);
+            this.mainTabs.SelectedTab = this.tabTrace;
+        }
+
+        private void tbTrace_ButtonClick(object sender, ToolBarButtonClickEventArgs e) {
+            string file;
+            if (e.Button == this.tcClearTrace) {
+                this.rtfTrace.Clear();
+            } else if (e.Button == this.tcSaveTrace && (file = this.AskSave("Text files (*.txt)|*.txt")) != null) {
+                this.SaveTrace(file);
+            }
+        }
+
+        internal void SaveTrace(string file) {
+            File.WriteAllText(file, this.rtfTrace.Text);
+        }
+
+        private void ToolBar1_ButtonClick(object sender, ToolBarButtonClickEventArgs e) {
+            int index = this._lvFiles.SelectedIndices.Count > 0 ? this._lvFiles.SelectedIndices[0] : -1;
+            int other = e.Button == this._cUp ? index - 1 : index + 1;
+            if (e.Button == this._cOpen && this.mOpenFileExtender.Show(this.dlgOpenFile, this.mTypes.Filter, true)) {
+                this.AddJoinFiles(this.dlgOpenFile.FileNames);
+            } else if (e.Button == this._cRemove) {
+                foreach (ListViewItem item in this._lvFiles.SelectedItems) {
+                    item.Remove();
+                }
+            } else if (e.Button == this._cClear) {
+                this._lvFiles.Items.Clear();
+            } else if (e.Button == this._cSort) {
+                string[] files = this.JoinList.OrderBy(Path.GetFileName, StringComparer.CurrentCultureIgnoreCase).ToArray();
+                this._lvFiles.Items.Clear();
+                this.AddJoinFiles(files);
+            } else if ((e.Button == this._cUp || e.Button == this._cDn) && index >= 0 && other >= 0 && other < this._lvFiles.Items.Count) {
+                ListViewItem item = this._lvFiles.Items[index];
+                item.Remove();
+                this._lvFiles.Items.Insert(other, item).Selected = true;
+            } else if (e.Button == this.cInfo && index >= 0) {
+                this.ShowInfo(this.HandlerFor(this._lvFiles.Items[index].Text));
+            } else if (e.Button == this._cJoin) {
+                this.JoinFiles(null);
+            }
+        }
+
+        private string[] JoinList {
+            get { return this._lvFiles.Items.Cast<ListViewItem>().Select(item => item.Text).ToArray(); }
+        }
+
+        internal void AddJoinFiles(string[] files) {
+            this._lvFiles.Items.AddRange(files.Where(f => this.HandlerFor(f) != null).Select(f => new ListViewItem(f)).ToArray());
+        }
+
+        /// <summary>
+        /// Joins the listed files in order into outFile, asking for it when none is given; with chkDel set the sources then go to the recycle bin.
+        /// </summary>
+        internal void JoinFiles(string outFile) {
+            string[] files = this.JoinList;
+            string extension = files.Length == 0 ? "" : Path.GetExtension(files[0]);
+            bool mixed = files.Any(f => !string.Equals(Path.GetExtension(f), extension, StringComparison.OrdinalIgnoreCase));
+            if (files.Length < 2) {
+                this.Say("Add at least two files to join.");
+            } else if (mixed && !this.chkForceJoin.Checked) {
+                this.Say("The files are of different formats; to join them, allow that on the Settings tab.");
+            } else if ((outFile = outFile ?? this.AskSave(extension + "|*" + extension)) != null
+                    && this.RunTool("Joining into " + Path.GetFileName(outFile), () => this.HandlerFor(files[0]).Join(files, outFile, mixed))
+                    && this._chkDel.Checked) {
+                byte[] list = System.Text.Encoding.Default.GetBytes(string.Join("\0", files) + "\0\0");
+                var operation = new SHFILEOPSTRUCT { hwnd = this.Handle, wFunc = FO_DELETE, pFrom = System.Runtime.InteropServices.Marshal.AllocHGlobal(list.Length), fFlags = FOF_ALLOWUNDO | FOF_NOCONFIRMATION };
+                try {
+                    System.Runtime.InteropServices.Marshal.Copy(list, 0, operation.pFrom, list.Length);
+                    if (SHFileOperation(ref operation) != 0) {
+                        this.Say("The joined files could not all be moved to the recycle bin.");
+                    }
+                } finally {
+                    System.Runtime.InteropServices.Marshal.FreeHGlobal(operation.pFrom);
+                }
+            }
+        }
+
+        private void cSplitBrw_Click(object sender, EventArgs e) {
+            if (this.mOpenFileExtender.Show(this.dlgOpenFile, this.mTypes.Filter, false)) {
+                this.SetSplitFile(this.dlgOpenFile.FileName);
+            }
+        }
+
+        internal void SetSplitFile(string file) {
+            this._tFile2Split.Text = file;
+            this.lSize.Text = (new FileInfo(file).Length / 1048576.0).ToString("0.00") + " MB";
+        }
+
+        private void cSplit_Click(object sender, EventArgs e) {
+            string file = this._tFile2Split.Text;
+            string name = this._chkAuto.Checked ? Path.GetFileNameWithoutExtension(file) : this._tSplitName.Text.Trim();
+            AbstractMediaHandler handler;
+            if (!File.Exists(file)) {
+                this.Say("Choose the file to split.");
+            } else if (name == "") {
+                this.Say("Enter the name of the pieces, or name them after the file.");
+            } else if ((handler = this.HandlerFor(file)) != null) {
+                double seconds = this.PieceSeconds(handler, file);
+                if (seconds > 0) {
+                    this.RunTool("Splitting " + Path.GetFileName(file), () => handler.Split(seconds, Path.Combine(Path.GetDirectoryName(file), name + "_%02d" + Path.GetExtension(file))));
+                } else {
+                    this.Say("Set the length, size or number of the pieces above zero.");
+                }
+            }
+        }
+
+        /// <summary>
+        /// The length of one piece in seconds: the time set, the size set through the file's size and length, or the length shared by the pieces.
+        /// </summary>
+        private double PieceSeconds(AbstractMediaHandler handler, string file) {
+            double megabytes;
+            if (this._radTime.Checked) {
+                return (double)(this._numHr.Value * 3600 + this._numMin.Value * 60 + this._numSec.Value);
+            }
+            if (this._radSize.Checked) {
+                return double.TryParse(this._cbSize.Text, out megabytes) ? megabytes * 1048576 / new FileInfo(file).Length * handler.Duration : 0;
+            }
+            return this._numPcs.Value > 0 ? handler.Duration / (double)this._numPcs.Value : 0;
+        }
+
+        private void mnuCheckUpdate_Click(object sender, EventArgs e) {
+            try {
+                using (var client = new System.Net.WebClient()) {
+                    Version latest = new Version(client.DownloadString(System.Configuration.ConfigurationManager.AppSettings["UpdateUrl"]).Trim());
+                    Version own = typeof(frmMain).Assembly.GetName().Version;
+                    this.Say(latest > own ? "Version " + latest + " is out; this is " + own + "." : "This version, " + own + ", is the newest.");
+                }
+            } catch (Exception ex) when (ex is System.Net.WebException || ex is FormatException || ex is ArgumentException || ex is OverflowException) {
+                this.Say("The check for an update failed: " + ex.Message);
+            }
+        }
+
         /// <summary>
         /// Every control property below follows the same pattern. The getter returns the backing
         /// field. The setter first unhooks this form's handlers from the old control, stores the
@@ -842,6 +1370,182 @@ namespace Editor {
                 }
                 this._statStrt = value;
                 if ((this._statStrt != null)) {
+                }
+            }
+        }
+
+        internal virtual System.Windows.Forms.MenuItem mnuSaveX {
+            get {
+                return this._mnuSaveX;
+            }
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+            set {
+                if ((this._mnuSaveX != null)) {
+                    this._mnuSaveX.Click -= new System.EventHandler(this.mnuSaveX_Click);
+                }
+                this._mnuSaveX = value;
+                if ((this._mnuSaveX != null)) {
+                    this._mnuSaveX.Click += new System.EventHandler(this.mnuSaveX_Click);
+                }
+            }
+        }
+
+        internal virtual System.Windows.Forms.MenuItem mnuPlaySel {
+            get {
+                return this._mnuPlaySel;
+            }
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+            set {
+                if ((this._mnuPlaySel != null)) {
+                    this._mnuPlaySel.Click -= new System.EventHandler(this.mnuPlaySel_Click);
+                }
+                this._mnuPlaySel = value;
+                if ((this._mnuPlaySel != null)) {
+                    this._mnuPlaySel.Click += new System.EventHandler(this.mnuPlaySel_Click);
+                }
+            }
+        }
+
+        internal virtual System.Windows.Forms.MenuItem mnuPlayUns {
+            get {
+                return this._mnuPlayUns;
+            }
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+            set {
+                if ((this._mnuPlayUns != null)) {
+                    this._mnuPlayUns.Click -= new System.EventHandler(this.mnuPlayUns_Click);
+                }
+                this._mnuPlayUns = value;
+                if ((this._mnuPlayUns != null)) {
+                    this._mnuPlayUns.Click += new System.EventHandler(this.mnuPlayUns_Click);
+                }
+            }
+        }
+
+        internal virtual System.Windows.Forms.MenuItem mnuTestSeg {
+            get {
+                return this._mnuTestSeg;
+            }
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+            set {
+                if ((this._mnuTestSeg != null)) {
+                    this._mnuTestSeg.Click -= new System.EventHandler(this.mnuTestSeg_Click);
+                }
+                this._mnuTestSeg = value;
+                if ((this._mnuTestSeg != null)) {
+                    this._mnuTestSeg.Click += new System.EventHandler(this.mnuTestSeg_Click);
+                }
+            }
+        }
+
+        internal virtual System.Windows.Forms.MenuItem mnuCheckUpdate {
+            get {
+                return this._mnuCheckUpdate;
+            }
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+            set {
+                if ((this._mnuCheckUpdate != null)) {
+                    this._mnuCheckUpdate.Click -= new System.EventHandler(this.mnuCheckUpdate_Click);
+                }
+                this._mnuCheckUpdate = value;
+                if ((this._mnuCheckUpdate != null)) {
+                    this._mnuCheckUpdate.Click += new System.EventHandler(this.mnuCheckUpdate_Click);
+                }
+            }
+        }
+
+        internal virtual System.Windows.Forms.Timer Timer {
+            get {
+                return this._Timer;
+            }
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+            set {
+                if ((this._Timer != null)) {
+                    this._Timer.Tick -= new System.EventHandler(this.Timer_Tick);
+                }
+                this._Timer = value;
+                if ((this._Timer != null)) {
+                    this._Timer.Tick += new System.EventHandler(this.Timer_Tick);
+                }
+            }
+        }
+
+        internal virtual Editor.DoubleSlider FineTuner {
+            get {
+                return this._FineTuner;
+            }
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+            set {
+                if ((this._FineTuner != null)) {
+                    this._FineTuner.ValueChanged -= new System.EventHandler(this.FineTuner_ValueChanged);
+                }
+                this._FineTuner = value;
+                if ((this._FineTuner != null)) {
+                    this._FineTuner.ValueChanged += new System.EventHandler(this.FineTuner_ValueChanged);
+                }
+            }
+        }
+
+        internal virtual System.Windows.Forms.Button cStrtFrRev {
+            get {
+                return this._cStrtFrRev;
+            }
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+            set {
+                if ((this._cStrtFrRev != null)) {
+                    this._cStrtFrRev.Click -= new System.EventHandler(this.cStrtFrRev_Click);
+                }
+                this._cStrtFrRev = value;
+                if ((this._cStrtFrRev != null)) {
+                    this._cStrtFrRev.Click += new System.EventHandler(this.cStrtFrRev_Click);
+                }
+            }
+        }
+
+        internal virtual System.Windows.Forms.Button cStrtFrFwd {
+            get {
+                return this._cStrtFrFwd;
+            }
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+            set {
+                if ((this._cStrtFrFwd != null)) {
+                    this._cStrtFrFwd.Click -= new System.EventHandler(this.cStrtFrFwd_Click);
+                }
+                this._cStrtFrFwd = value;
+                if ((this._cStrtFrFwd != null)) {
+                    this._cStrtFrFwd.Click += new System.EventHandler(this.cStrtFrFwd_Click);
+                }
+            }
+        }
+
+        internal virtual System.Windows.Forms.Button cSplitBrw {
+            get {
+                return this._cSplitBrw;
+            }
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+            set {
+                if ((this._cSplitBrw != null)) {
+                    this._cSplitBrw.Click -= new System.EventHandler(this.cSplitBrw_Click);
+                }
+                this._cSplitBrw = value;
+                if ((this._cSplitBrw != null)) {
+                    this._cSplitBrw.Click += new System.EventHandler(this.cSplitBrw_Click);
+                }
+            }
+        }
+
+        internal virtual System.Windows.Forms.Button cSplit {
+            get {
+                return this._cSplit;
+            }
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+            set {
+                if ((this._cSplit != null)) {
+                    this._cSplit.Click -= new System.EventHandler(this.cSplit_Click);
+                }
+                this._cSplit = value;
+                if ((this._cSplit != null)) {
+                    this._cSplit.Click += new System.EventHandler(this.cSplit_Click);
                 }
             }
         }

@@ -51,6 +51,11 @@ namespace Editor.Tests {
                 Assert.Same(form.tabTrace, form.mainTabs.SelectedTab);
                 Assert.Contains("Stream #0:0", form.rtfTrace.Text);
                 Assert.Contains("Audio: aac", form.rtfTrace.Text);
+                form.mainTabs.SelectedIndex = 1;
+                form.AddJoinFiles(new[] { Media.Make("listed.wav", "sine=d=1", "") });
+                form.Get<ListView>("_lvFiles").Items[0].Selected = true;
+                Media.Click(form.tbJoin, form.cInfo);
+                Assert.Contains("listed.wav", form.rtfTrace.Text);
             }
         }
 
@@ -96,7 +101,7 @@ namespace Editor.Tests {
         }
 
         [Fact]
-        public void JoinRefusesOneFileAndMixedFormatsUnlessForced() {
+        public void JoinRefusesOneFileAndMixedFormatsUnlessForcedAndTheListIsEdited() {
             string joined = Path.Combine(Media.Folder, "mixed.mkv");
             using (var form = new TestForm()) {
                 form.chkForceJoin.Checked = false;
@@ -111,6 +116,14 @@ namespace Editor.Tests {
                 form.JoinFiles(joined);
                 form.chkForceJoin.Checked = false;
                 Assert.Equal(3, Media.Length(joined), 0.15);
+                form.mainTabs.SelectedIndex = 1;
+                var list = form.Get<ListView>("_lvFiles");
+                form.AddJoinFiles(new[] { joined });
+                list.Items[0].Selected = list.Items[2].Selected = true;
+                Media.Click(form.tbJoin, form.Get<ToolBarButton>("_cRemove"));
+                Assert.Equal("second.mp4", Path.GetFileName(Assert.Single(list.Items.Cast<ListViewItem>()).Text));
+                Media.Click(form.tbJoin, form.Get<ToolBarButton>("_cClear"));
+                Assert.Empty(list.Items);
             }
         }
 

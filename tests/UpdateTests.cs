@@ -13,10 +13,10 @@ namespace Editor.Tests {
             var url = new Uri(ConfigurationManager.AppSettings["UpdateUrl"]);
             string served = Path.Combine(Path.GetDirectoryName(typeof(UpdateTests).Assembly.Location), "..", "..", "..", "..", "stubs", "update");
             using (var form = new TestForm())
-            using (var server = Process.Start(new ProcessStartInfo("python3", "-m http.server " + url.Port + " --bind 127.0.0.1 --directory \"" + served + "\"") { UseShellExecute = false, RedirectStandardError = true })) {
+            using (var server = Process.Start(new ProcessStartInfo("python3", "-m http.server " + url.Port + " --bind " + url.Host + " --directory \"" + served + "\"") { UseShellExecute = false, RedirectStandardError = true })) {
                 Assert.True(Media.Pump(() => {
                     try {
-                        new TcpClient("127.0.0.1", url.Port).Close();
+                        new TcpClient(url.Host, url.Port).Close();
                         return true;
                     } catch (SocketException) {
                         return false;

@@ -128,13 +128,14 @@ namespace Editor {
                 return;
             }
             foreach (string[] entry in std.ToString().Split('\n').Select(l => l.Trim().Split('='))) {
-                string[] rate = entry[entry.Length - 1].Split('/');
                 if (entry[0] == "duration") {
                     double.TryParse(entry[1], NumberStyles.Float, CultureInfo.InvariantCulture, out this.mDuration);
-                } else if (entry[0] == "codec_type" && entry[1] == "audio") {
-                    this.mHasAudio = true;
-                } else if (entry[0] == "r_frame_rate" && this.mFrameRate == 0 && rate.Length == 2 && double.Parse(rate[1], CultureInfo.InvariantCulture) > 0) {
-                    this.mFrameRate = double.Parse(rate[0], CultureInfo.InvariantCulture) / double.Parse(rate[1], CultureInfo.InvariantCulture);
+                } else if (entry[0] == "codec_type") {
+                    this.mHasAudio |= entry[1] == "audio";
+                } else if (entry[0] == "r_frame_rate" && this.mFrameRate == 0) {
+                    string[] rate = entry[1].Split('/');
+                    double frames = double.Parse(rate[0], CultureInfo.InvariantCulture) / double.Parse(rate[1], CultureInfo.InvariantCulture);
+                    this.mFrameRate = frames > 0 ? frames : 0;
                 }
             }
         }

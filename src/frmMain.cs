@@ -645,10 +645,12 @@ namespace Editor {
         }
 
         private void mPlayer_PlayStateChange(object sender, AxWMPLib._WMPOCXEvents_PlayStateChangeEvent e) {
-            if (e.newState == (int)WMPLib.WMPPlayState.wmppsMediaEnded && this.mRepeatPlay) {
-                this.BeginInvoke(new MethodInvoker(this.PlayFromStart));
-            } else if (e.newState == (int)WMPLib.WMPPlayState.wmppsMediaEnded) {
-                this.mPlaySelected = false;
+            if (e.newState == (int)WMPLib.WMPPlayState.wmppsMediaEnded) {
+                if (this.mRepeatPlay) {
+                    this.BeginInvoke(new MethodInvoker(this.PlayFromStart));
+                } else {
+                    this.mPlaySelected = false;
+                }
             }
         }
 

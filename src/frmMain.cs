@@ -809,7 +809,7 @@ namespace Editor {
 
         private void tbPositions_ButtonClick(object sender, ToolBarButtonClickEventArgs e) {
             if (e.Button == this.cPlaySelected) {
-                this.PlaySegments(this.Segments);
+                this.mnuPlaySel_Click(sender, e);
             } else if (e.Button == this.cPlayNotSelected) {
                 this.mnuPlayUns_Click(sender, e);
             } else if (e.Button == this.cPlayAll) {

@@ -19,15 +19,14 @@ public partial class frmMain : global::System.Windows.Forms.Form
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		set
 		{
-			global::System.EventHandler eventHandler = cEndFrFwd_Click;
 			if (_cEndFrFwd != null)
 			{
-				_cEndFrFwd.Click -= eventHandler;
+				_cEndFrFwd.Click -= cEndFrFwd_Click;
 			}
 			_cEndFrFwd = value;
 			if (_cEndFrFwd != null)
 			{
-				_cEndFrFwd.Click += eventHandler;
+				_cEndFrFwd.Click += cEndFrFwd_Click;
 			}
 		}
 	}
@@ -42,15 +41,14 @@ public partial class frmMain : global::System.Windows.Forms.Form
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		set
 		{
-			global::System.EventHandler eventHandler = cEndFrRev_Click;
 			if (_cEndFrRev != null)
 			{
-				_cEndFrRev.Click -= eventHandler;
+				_cEndFrRev.Click -= cEndFrRev_Click;
 			}
 			_cEndFrRev = value;
 			if (_cEndFrRev != null)
 			{
-				_cEndFrRev.Click += eventHandler;
+				_cEndFrRev.Click += cEndFrRev_Click;
 			}
 		}
 	}
@@ -85,15 +83,14 @@ public partial class frmMain : global::System.Windows.Forms.Form
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		set
 		{
-			global::System.EventHandler eventHandler = mnuInfo_Click;
 			if (_mnuInfo != null)
 			{
-				_mnuInfo.Click -= eventHandler;
+				_mnuInfo.Click -= mnuInfo_Click;
 			}
 			_mnuInfo = value;
 			if (_mnuInfo != null)
 			{
-				_mnuInfo.Click += eventHandler;
+				_mnuInfo.Click += mnuInfo_Click;
 			}
 		}
 	}
@@ -188,15 +185,14 @@ public partial class frmMain : global::System.Windows.Forms.Form
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		set
 		{
-			global::System.Windows.Forms.ToolBarButtonClickEventHandler value2 = ToolBar1_ButtonClick;
 			if (_tbJoin != null)
 			{
-				_tbJoin.ButtonClick -= value2;
+				_tbJoin.ButtonClick -= ToolBar1_ButtonClick;
 			}
 			_tbJoin = value;
 			if (_tbJoin != null)
 			{
-				_tbJoin.ButtonClick += value2;
+				_tbJoin.ButtonClick += ToolBar1_ButtonClick;
 			}
 		}
 	}
@@ -231,15 +227,14 @@ public partial class frmMain : global::System.Windows.Forms.Form
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		set
 		{
-			global::System.Windows.Forms.ToolBarButtonClickEventHandler value2 = tbTrace_ButtonClick;
 			if (_tbTrace != null)
 			{
-				_tbTrace.ButtonClick -= value2;
+				_tbTrace.ButtonClick -= tbTrace_ButtonClick;
 			}
 			_tbTrace = value;
 			if (_tbTrace != null)
 			{
-				_tbTrace.ButtonClick += value2;
+				_tbTrace.ButtonClick += tbTrace_ButtonClick;
 			}
 		}
 	}
@@ -434,15 +429,14 @@ public partial class frmMain : global::System.Windows.Forms.Form
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		set
 		{
-			global::System.EventHandler eventHandler = mnuSaveMask_Click;
 			if (_mnuSaveMask != null)
 			{
-				_mnuSaveMask.Click -= eventHandler;
+				_mnuSaveMask.Click -= mnuSaveMask_Click;
 			}
 			_mnuSaveMask = value;
 			if (_mnuSaveMask != null)
 			{
-				_mnuSaveMask.Click += eventHandler;
+				_mnuSaveMask.Click += mnuSaveMask_Click;
 			}
 		}
 	}
@@ -497,15 +491,14 @@ public partial class frmMain : global::System.Windows.Forms.Form
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		set
 		{
-			global::System.Windows.Forms.ToolBarButtonClickEventHandler value2 = tbPositions_ButtonClick;
 			if (_tbPositions != null)
 			{
-				_tbPositions.ButtonClick -= value2;
+				_tbPositions.ButtonClick -= tbPositions_ButtonClick;
 			}
 			_tbPositions = value;
 			if (_tbPositions != null)
 			{
-				_tbPositions.ButtonClick += value2;
+				_tbPositions.ButtonClick += tbPositions_ButtonClick;
 			}
 		}
 	}
@@ -620,15 +613,14 @@ public partial class frmMain : global::System.Windows.Forms.Form
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		set
 		{
-			global::System.EventHandler eventHandler = mnuLoop_Click;
 			if (_mnuLoop != null)
 			{
-				_mnuLoop.Click -= eventHandler;
+				_mnuLoop.Click -= mnuLoop_Click;
 			}
 			_mnuLoop = value;
 			if (_mnuLoop != null)
 			{
-				_mnuLoop.Click += eventHandler;
+				_mnuLoop.Click += mnuLoop_Click;
 			}
 		}
 	}
@@ -663,15 +655,14 @@ public partial class frmMain : global::System.Windows.Forms.Form
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		set
 		{
-			global::System.EventHandler eventHandler = mnuFullscreen_Click;
 			if (_mnuFullscreen != null)
 			{
-				_mnuFullscreen.Click -= eventHandler;
+				_mnuFullscreen.Click -= mnuFullscreen_Click;
 			}
 			_mnuFullscreen = value;
 			if (_mnuFullscreen != null)
 			{
-				_mnuFullscreen.Click += eventHandler;
+				_mnuFullscreen.Click += mnuFullscreen_Click;
 			}
 		}
 	}

@@ -187,12 +187,12 @@ public partial class frmMain : global::System.Windows.Forms.Form
 		{
 			if (_tbJoin != null)
 			{
-				_tbJoin.ButtonClick -= ToolBar1_ButtonClick;
+				_tbJoin.ButtonClick -= tbJoin_ButtonClick;
 			}
 			_tbJoin = value;
 			if (_tbJoin != null)
 			{
-				_tbJoin.ButtonClick += ToolBar1_ButtonClick;
+				_tbJoin.ButtonClick += tbJoin_ButtonClick;
 			}
 		}
 	}

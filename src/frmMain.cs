@@ -926,7 +926,7 @@ namespace Editor {
             File.WriteAllText(file, this.rtfTrace.Text);
         }
 
-        private void ToolBar1_ButtonClick(object sender, ToolBarButtonClickEventArgs e) {
+        private void tbJoin_ButtonClick(object sender, ToolBarButtonClickEventArgs e) {
             int index = this._lvFiles.SelectedIndices.Count > 0 ? this._lvFiles.SelectedIndices[0] : -1;
             int other = e.Button == this._cUp ? index - 1 : index + 1;
             if (e.Button == this._cOpen && this.mOpenFileExtender.Show(this.dlgOpenFile, this.mTypes.Filter, true)) {

@@ -757,7 +757,7 @@ namespace Editor {
             }
         }
 
-        private void lvPositions_KeyUp(object sender, KeyEventArgs e) {
+        private void lvPositions_KeyDown(object sender, KeyEventArgs e) {
             if (e.KeyCode == Keys.Delete) {
                 var removed = this.lvPositions.SelectedItems.Cast<ListViewItem>().Select(item => item.Tag).ToList();
                 this.FillList(this.Segments.Where(s => !removed.Contains(s)), null);
@@ -1309,8 +1309,8 @@ namespace Editor {
 
         /// <summary>
         /// The positions list carries three handlers: one for gaining focus, one for a change of
-        /// selected row, and one on KeyDown that goes to the method named lvPositions_KeyUp. The
-        /// same three are removed together when the list is replaced.
+        /// selected row, and one for a key pressed in it. The same three are removed together when
+        /// the list is replaced.
         /// </summary>
         internal virtual System.Windows.Forms.ListView lvPositions {
             get {
@@ -1323,13 +1323,13 @@ namespace Editor {
                     this._lvPositions.SelectedIndexChanged -= new System.EventHandler(this.lvPositions_SelectedIndexChanged);
                     // Removal must use the same event and method as the add below. Otherwise the
                     // old handler stays attached.
-                    this._lvPositions.KeyDown -= new System.Windows.Forms.KeyEventHandler(this.lvPositions_KeyUp);
+                    this._lvPositions.KeyDown -= new System.Windows.Forms.KeyEventHandler(this.lvPositions_KeyDown);
                 }
                 this._lvPositions = value;
                 if ((this._lvPositions != null)) {
                     this._lvPositions.GotFocus += new System.EventHandler(this.lvPositions_GotFocus);
                     this._lvPositions.SelectedIndexChanged += new System.EventHandler(this.lvPositions_SelectedIndexChanged);
-                    this._lvPositions.KeyDown += new System.Windows.Forms.KeyEventHandler(this.lvPositions_KeyUp);
+                    this._lvPositions.KeyDown += new System.Windows.Forms.KeyEventHandler(this.lvPositions_KeyDown);
                 }
             }
         }

@@ -72,14 +72,14 @@ namespace Editor.Tests {
         [Fact]
         public void LoopStartsAgainAtTheEndAndLeavingThePlayerPauses() {
             string video = Media.Video("loop.mp4", 1);
-            var states = new List<int>();
+            var states = new List<WMPPlayState>();
             using (var form = new TestForm()) {
                 form.OpenMedia(video);
-                form.mPlayer.PlayStateChange += (sender, e) => states.Add(e.newState);
+                form.mPlayer.PlayStateChange += (sender, e) => states.Add((WMPPlayState)e.newState);
                 form.mnuLoop.PerformClick();
                 Assert.True(form.cLoop.Pushed);
                 form.mPlayer.Ctlcontrols.play();
-                Assert.True(Media.Pump(() => states.SkipWhile(s => s != 8).Contains(3)));
+                Assert.True(Media.Pump(() => states.SkipWhile(s => s != WMPPlayState.wmppsMediaEnded).Contains(WMPPlayState.wmppsPlaying)));
                 form.mainTabs.SelectedTab = form.tabTrace;
                 Assert.Equal(WMPPlayState.wmppsPaused, form.mPlayer.playState);
             }
